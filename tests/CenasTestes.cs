@@ -30,9 +30,8 @@ public class CenasTestes
 	public void EscolhaIgnoraEspacoEnquantoNarraENomeVazio()
 	{
 		var s = Escolha();
-		Rodar(s, "Space", "", "", "Alpha2");
+		Assert.Equal("Cena1", Rodar(s, "Space", "", "", "Alpha1 Alpha2"));
 		Assert.Equal("narra", s.audio.clip.name);
-		Assert.Null(Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -58,9 +57,8 @@ public class CenasTestes
 	[Fact]
 	public void MenuCarregaDuranteANarracaoESai()
 	{
-		var s = Jogador.Criar("ProgramacaoAudioMenu", "CenaEscolha2=Menu2", "audio1=menu:5");
-		Assert.Null(Rodar(s, "Alpha1"));
-		Assert.Equal("Menu2", Rodar(s, "Alpha2"));
+		var s = Jogador.Criar("ProgramacaoAudioMenu", "CenaEscolha1=Menu1", "audio1=menu:5");
+		Assert.Equal("Menu1", Rodar(s, "Alpha1 Alpha2"));
 		Rodar(Jogador.Criar("ProgramacaoAudioMenu", "audio1=menu:5"), "Alpha4");
 		Assert.True(Application.saiu);
 	}
