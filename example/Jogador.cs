@@ -21,8 +21,8 @@ public static class Jogador
 			f.SetValue(s, "");
 		foreach (var c in campos)
 		{
-			var f = s.GetType().GetField(c[..c.IndexOf('=')]);
-			var v = c[(c.IndexOf('=') + 1)..];
+			var p = c.Split('=', 2);
+			var (f, v) = (s.GetType().GetField(p[0]), p[1]);
 			f.SetValue(s, f.FieldType == typeof(float) ? float.Parse(v)
 				: f.FieldType == typeof(KeyCode) ? Enum.Parse<KeyCode>(v)
 				: f.FieldType == typeof(AudioClip) ? new AudioClip { name = v.Split(':')[0], length = float.Parse(v.Split(':')[1]) }
