@@ -22,7 +22,8 @@ public static class Jogador
 		foreach (var c in campos)
 		{
 			var p = c.Split('=', 2);
-			var (f, v) = (s.GetType().GetField(p[0]), p[1]);
+			var f = s.GetType().GetField(p[0]);
+			var v = p[1];
 			f.SetValue(s, f.FieldType == typeof(float) ? float.Parse(v)
 				: f.FieldType == typeof(KeyCode) ? Enum.Parse<KeyCode>(v)
 				: f.FieldType == typeof(AudioClip) ? new AudioClip { name = v.Split(':')[0], length = float.Parse(v.Split(':')[1]) }
