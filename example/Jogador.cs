@@ -13,6 +13,7 @@ public static class Jogador
 		Time.time = 0;
 		Application.loadedLevelName = null;
 		Application.saiu = false;
+		GUI.color = new Color(1, 1, 1, 1);
 		Input.Segurar([]);
 		var s = (MonoBehaviour)Activator.CreateInstance(typeof(MonoBehaviour).Assembly.GetType(script, true));
 		s.name = s.audio.name = script;
