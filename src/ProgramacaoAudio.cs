@@ -1,12 +1,4 @@
-using System;
-
-
-
 using UnityEngine;
-
-using Object = UnityEngine.Object;
-
-using Random = UnityEngine.Random;
 
 
 

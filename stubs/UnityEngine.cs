@@ -4,7 +4,6 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public class Object { public string name; }
-	public static class Random { }
 	public class Texture2D : Object { }
 	public class AudioClip : Object { public float length; }
 
